@@ -89,7 +89,7 @@ namespace VCDatabaseUpgrade
 			// 
 			// ProgressWindow
 			// 
-			// Under Mono, a border style set after ControlBox shrinks the client area.
+			// Under Mono, a border style set after ControlBox=false shrinks the client area, so it comes first.
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
 			this.ClientSize = new System.Drawing.Size(500, 355);
 			this.ControlBox = false;

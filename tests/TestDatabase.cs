@@ -19,7 +19,7 @@ namespace VCDatabaseUpgrade.Tests
 		static TestDatabase(){
 			string registry = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
 			string copy = Path.Combine(Path.GetTempPath(), "vcdb-registry-" + Guid.NewGuid());
-			foreach (string file in Directory.GetFiles(registry, "*", SearchOption.AllDirectories)) {
+			foreach(string file in Directory.GetFiles(registry, "*", SearchOption.AllDirectories)){
 				string target = copy + file.Substring(registry.Length);
 				Directory.CreateDirectory(Path.GetDirectoryName(target));
 				File.Copy(file, target);
@@ -37,7 +37,7 @@ namespace VCDatabaseUpgrade.Tests
 		/// </summary>
 		public static void Reset(int version){
 			SetDriver("SQL Server");
-			using (OdbcConnection connection = new OdbcConnection("DSN=VCDB;UID=vcdb;PWD=vcdb")) {
+			using(OdbcConnection connection = new OdbcConnection("DSN=VCDB;UID=vcdb;PWD=vcdb")){
 				connection.Open();
 				new OdbcCommand("DROP SCHEMA public CASCADE; CREATE SCHEMA public; CREATE TABLE VPX_VERSION (VERSION_ID INT)", connection).ExecuteNonQuery();
 				OdbcCommand insert = new OdbcCommand("INSERT INTO VPX_VERSION VALUES (?)", connection);
@@ -48,7 +48,7 @@ namespace VCDatabaseUpgrade.Tests
 		}
 
 		public static object Query(string sql){
-			using (OdbcConnection connection = new OdbcConnection("DSN=VCDB;UID=vcdb;PWD=vcdb")) {
+			using(OdbcConnection connection = new OdbcConnection("DSN=VCDB;UID=vcdb;PWD=vcdb")){
 				connection.Open();
 				return new OdbcCommand(sql, connection).ExecuteScalar();
 			}
@@ -66,17 +66,17 @@ namespace VCDatabaseUpgrade.Tests
 		/// two statements split by GO and the others a query.
 		/// </summary>
 		public static void WriteScripts(int fromVersion){
-			foreach (int baseVersion in UpgradeScripts.UPGRADE_BASE_VERSIONS) {
+			foreach(int baseVersion in UpgradeScripts.UPGRADE_BASE_VERSIONS){
 				string[] scripts = UpgradeScripts.GetScripts(baseVersion, DATABASE_TYPE.MS_SQL);
-				for (int i = 0; baseVersion >= fromVersion && i < scripts.Length; i++) {
+				for(int i = 0; baseVersion >= fromVersion && i < scripts.Length; i++){
 					string file = scripts[i].Substring(scripts[i].IndexOf(':') + 1);
 					string name = Path.GetFileNameWithoutExtension(file);
 					string sql = "SELECT 1";
-					if (scripts[i].StartsWith("block:"))
+					if(scripts[i].StartsWith("block:"))
 						sql = "UPDATE VPX_VERSION SET VERSION_ID = VERSION_ID + 1";
-					else if (scripts[i].StartsWith("proc:"))
+					else if(scripts[i].StartsWith("proc:"))
 						sql = "CREATE PROCEDURE " + name.Substring(0, name.LastIndexOf('_')) + "() LANGUAGE SQL AS $$ SELECT 1 $$";
-					else if (!scripts[i].Contains(":"))
+					else if(!scripts[i].Contains(":"))
 						sql = "SELECT 1\nGO\nSELECT 2\n";
 					Write(UpgradeScripts.GetScriptFolder(baseVersion, DATABASE_TYPE.MS_SQL), file, sql);
 				}
@@ -96,7 +96,7 @@ namespace VCDatabaseUpgrade.Tests
 			Console.SetError(original);
 			upgrade.DoUpgrade();
 			Upgrade.logStream.Flush();
-			using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) {
+			using(StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))){
 				LastLog = reader.ReadToEnd();
 			}
 			return stderr.ToString();

@@ -29,7 +29,7 @@ namespace VCDatabaseUpgrade.Tests
 			TestDatabase.Reset(1);
 			TestDatabase.WriteScripts(1);
 			string procedures = "CREATE TABLE PROC_CALLS (NAME VARCHAR(64))\nGO\n";
-			foreach (string proc in UpgradeScripts.GetProcs(1, DATABASE_TYPE.MS_SQL))
+			foreach(string proc in UpgradeScripts.GetProcs(1, DATABASE_TYPE.MS_SQL))
 				procedures += "CREATE FUNCTION " + proc + "() RETURNS VOID LANGUAGE SQL AS $$ INSERT INTO PROC_CALLS VALUES ('" + proc + "') $$\nGO\n";
 			TestDatabase.Write(UpgradeScripts.GetScriptFolder(1, DATABASE_TYPE.MS_SQL), "createUpgradeProcedures.sql", procedures);
 
@@ -63,15 +63,15 @@ namespace VCDatabaseUpgrade.Tests
 			TestDatabase.WriteScripts(510);
 			TestDatabase.SetDriver(driver);
 			string folder = UpgradeScripts.GetScriptFolder(510, DATABASE_TYPE.MS_SQL).Replace('\\', '/');
-			if (brokenEntry.StartsWith("cmds:"))
+			if(brokenEntry.StartsWith("cmds:"))
 				File.Delete(folder + brokenEntry.Substring(5));
-			else if (brokenEntry.StartsWith("proc:"))
+			else if(brokenEntry.StartsWith("proc:"))
 				File.WriteAllText(folder + brokenEntry.Substring(5), "CREATE PROCEDURE broken(");
 
 			string stderr = TestDatabase.Run(new Upgrade(dsn, "vcdb", "vcdb"));
 
 			Assert.StartsWith("<UpgradeResult><Code>" + (int)expected + "</Code><Details>" + brokenEntry, stderr);
-			if (brokenEntry == "")
+			if(brokenEntry == "")
 				Assert.Equal(510, Convert.ToInt32(TestDatabase.Query("SELECT VERSION_ID FROM VPX_VERSION")));
 		}
 	}

@@ -14,7 +14,7 @@ namespace VCDatabaseUpgrade.Tests
 			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(Upgrade).Assembly.Location + "\" VCDB vcdb");
 			start.UseShellExecute = false;
 			start.RedirectStandardError = true;
-			using (Process program = Process.Start(start)) {
+			using(Process program = Process.Start(start)){
 				string stderr = program.StandardError.ReadToEnd();
 				program.WaitForExit();
 				Assert.Equal(3, program.ExitCode);
@@ -72,11 +72,11 @@ namespace VCDatabaseUpgrade.Tests
 			timer.Interval = 200;
 			timer.Tick += delegate {
 				Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Owner == window);
-				if (message != null) {
+				if(message != null){
 					message.Close();
 					messageClosed = true;
 				}
-				else if (messageClosed || DateTime.Now > deadline) {
+				else if(messageClosed || DateTime.Now > deadline){
 					ProgressBar bar = (ProgressBar)window.Controls["progressBar"];
 					state = bar.Value + "/" + bar.Maximum + " " + window.Controls["labelStatus"].Text + " " + window.Controls["buttonFinish"].Enabled;
 					timer.Stop();
