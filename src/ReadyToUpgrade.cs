@@ -237,7 +237,7 @@ namespace VCDatabaseUpgrade
 			}
 			listViewSelectedOptions.Items.AddRange(new ListViewItem[]{item,item1});
             listViewSelectedOptions.Visible = true;
-            this.Text = Localization.Resource.GetString("dbupgrade.UpgradeOptions.ReadyToComplete"); ;
+            this.Text = Localization.Resource.GetString("dbupgrade.UpgradeOptions.ReadyToComplete");
 		}
 
 		private void buttonProceed_Click(object sender, System.EventArgs e){
