@@ -17,7 +17,7 @@ namespace VCDatabaseUpgrade.Tests
 			using(Process program = Process.Start(start)){
 				string stderr = program.StandardError.ReadToEnd();
 				program.WaitForExit();
-				Assert.Equal(3, program.ExitCode);
+				Assert.Equal((int)UpgradeResult.ERROR_INCORRECT_PARAMETERS, program.ExitCode);
 				Assert.Equal("<UpgradeResult><Code>3</Code><Details>Usage: VCDatabaseUpgrade.exe DSN user password</Details></UpgradeResult>", stderr.Trim());
 			}
 		}
